@@ -152,20 +152,22 @@ public partial class frmMain : System.Windows.Forms.Form
 		optKeyword.Checked=true;
 		
 		object x=System.Reflection.Missing.Value;
-		AppPath=Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf('\\'));
+		AppPath=Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar));
 		string inidoc=AppPath + @"\html\startup.html";
 		webMain.Navigate(inidoc,ref x,ref x,ref x,ref x);
 
 		lsvResult.ListViewItemSorter =ktCompare;
 		// スキンメニューの読み込み
-		foreach(string dname in Directory.GetDirectories(AppPath+@"\html")){
+		string[] dnames=Directory.GetDirectories(AppPath+@"\html");
+		Array.Sort(dnames,new System.Collections.CaseInsensitiveComparer());
+		foreach(string dname in dnames){
 			StreamReader stream = new StreamReader(dname+@"\info.txt", System.Text.Encoding.GetEncoding("Shift_JIS"));
 			string o="";
 			o=stream.ReadToEnd();
 			stream.Close();
 			if(o != ""){
 				MenuItem mnu=new MenuItem(o,new System.EventHandler(mnuSkinItem_Click));
-				SkinList.Add(dname.Substring(dname.LastIndexOf(@"\")+1));
+				SkinList.Add(Path.GetFileName(dname));
 				mnu.RadioCheck=true;
 				mnuSkin.MenuItems.Add( mnu);
 			}
@@ -793,7 +795,7 @@ public partial class frmMain : System.Windows.Forms.Form
 
 	private void mnuHelp_Click(object sender, System.EventArgs e)
 	{
-		string helpdoc=Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf('\\'))+@"\help\index.html";
+		string helpdoc=Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar))+@"\help\index.html";
 		System.Diagnostics.Process.Start(helpdoc);
 	}
 
@@ -804,7 +806,7 @@ public partial class frmMain : System.Windows.Forms.Form
 	}
 
 	// 設定ファイル用変数
-	private string SkinName="default";
+	private string SkinName="Default";
 	private string AssociatesTag="ASSOCIATES_TAG";
 	public string AssociatesTagForExport="";
 	private string DeveloperToken="DEVELOPER_TOKEN";
@@ -1056,7 +1058,7 @@ public partial class frmMain : System.Windows.Forms.Form
 		optPast.Checked=true;
 		optKeyword.Checked=true;
 		object x=System.Reflection.Missing.Value;
-		AppPath=Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf('\\'));
+		AppPath=Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar));
 		string inidoc=AppPath + @"\html\startup.html";
 		webMain.Navigate(inidoc,ref x,ref x,ref x,ref x);
 

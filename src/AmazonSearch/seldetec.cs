@@ -4,7 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Web;
-using AmazonSearch.com.amazon.soap;
 
 namespace AmazonSearch
 {
