@@ -830,6 +830,7 @@ public partial class frmMain : System.Windows.Forms.Form
 			stream.Write(lsvResult.Font.Italic);
 			stream.Write(lsvResult.Font.Underline);
 			stream.Write(lsvResult.Font.Strikeout);
+			stream.Close();
 		}catch(System.Exception){
 		}
 	}
