@@ -15,6 +15,7 @@ xbuild /nologo /v:quiet AmazonSearch.sln
 export MONO_IOMAP=all
 mono bin/AmazonSearchService.exe 8731 &
 trap "kill $!" EXIT
+for i in $(seq 50); do (echo > /dev/tcp/localhost/8731) 2>/dev/null && break; sleep 0.2; done
 case "$1" in
 	start) mono bin/AmazonSearch.exe ;;
 	test) xvfb-run -a -s "-screen 0 1600x1000x24" mono bin/AmazonSearch.Tests.exe ;;

@@ -378,6 +378,7 @@ public partial class frmMain
 		// 
 		// datFrom
 		// 
+		this.datFrom.Format = System.Windows.Forms.DateTimePickerFormat.Short;
 		this.datFrom.Location = new System.Drawing.Point(72, 60);
 		this.datFrom.Name = "datFrom";
 		this.datFrom.Size = new System.Drawing.Size(136, 19);
@@ -393,6 +394,7 @@ public partial class frmMain
 		// 
 		// datTo
 		// 
+		this.datTo.Format = System.Windows.Forms.DateTimePickerFormat.Short;
 		this.datTo.Location = new System.Drawing.Point(72, 84);
 		this.datTo.Name = "datTo";
 		this.datTo.Size = new System.Drawing.Size(136, 19);
