@@ -217,6 +217,8 @@ public class frmMainTests
 		((DateTimePicker)F("datTo")).Value=new DateTime(2003,12,31);
 		Search("入門",1);
 		Assert.AreEqual(new string[]{"C入門","C#入門","Python入門"},Names());
+		Search("時計",8);
+		Assert.AreEqual(new string[]{"目覚まし時計"},Names());
 		((RadioButton)F("optPast")).Checked=true;
 		((NumericUpDown)F("numPast")).Value=1;
 		((ComboBox)F("cmbPast")).Text="日";
@@ -307,6 +309,8 @@ public class frmMainTests
 		Search("入門",1);
 		SortBy(1);
 		Assert.AreEqual("Lisp入門",List.Items[0].Text);
+		List.Items[0].Selected=true;
+		StringAssert.Contains("Lisp入門",Info);
 		Assert.AreEqual("JavaScript入門",List.Items[10].Text);
 		SortBy(1);
 		Assert.AreEqual("JavaScript入門",List.Items[0].Text);
@@ -530,6 +534,8 @@ public class frmMainTests
 		Assert.Less(Compare(7,true,"","0"),0);
 		Assert.Greater(Compare(4,true,"2004/3","2004/02/15"),0);
 		Assert.Less(Compare(4,true,"2003/12/31","2004/1"),0);
+		Assert.Less(Compare(4,true,"","2004/1"),0);
+		Assert.Greater(Compare(4,true,"2004-03-25","2004/1"),0);
 		Assert.Less(Compare(0,true,"Java入門","Ruby入門"),0);
 		Assert.Greater(Compare(0,false,"Java入門","Ruby入門"),0);
 		Assert.Greater(Compare(8,false,"5","10"),0);
@@ -558,7 +564,7 @@ public class frmMainTests
 		music.Artists=new string[]{"青木トリオ","小川"};
 		music.Tracks=new string[]{"朝","夜"};
 		music.UsedPrice="";
-		music.AvgCustomerRating="4";
+		music.AvgCustomerRating="4.5";
 		ktcAmazonItem book=new ktcAmazonItem();
 		book.Catalog="Book";
 		book.ASIN="41";

@@ -585,7 +585,9 @@ public partial class frmMain : System.Windows.Forms.Form
 					if(SearchResult!=null){
 						foreach( jp.co.amazon.soap.Details detailsrow in SearchResult.Details){
 							if(detailsrow.ProductName!=null){
-								if(!chkPrice_Checked || (Convert.ToInt32(detailsrow.ListPrice)>=numPriceFrom_Value && Convert.ToInt32(detailsrow.ListPrice)<=numPriceTo_Value)){
+								// 定価は数字だけを読む（"2,800円" は 2800、なしは 0）
+								int nListPrice=Convert.ToInt32(System.Text.RegularExpressions.Regex.Replace("0"+detailsrow.ListPrice,"[^0-9]",""));
+								if(!chkPrice_Checked || (nListPrice>=numPriceFrom_Value && nListPrice<=numPriceTo_Value)){
 									//重複チェック------
 									if(AmazonResult.Items!=null){
 										foreach(ktcAmazonItem tmp in AmazonResult.Items){
@@ -595,9 +597,9 @@ public partial class frmMain : System.Windows.Forms.Form
 										}
 									}
 									// 発売日範囲指定チェック
-									if(chkDate_Checked && detailsrow.ReleaseDate!=null){
+									if(chkDate_Checked && detailsrow.ReleaseDate!=null && detailsrow.ReleaseDate!=""){
 										DateTime nReleaseDate;
-										if(detailsrow.ReleaseDate.IndexOf("/")==detailsrow.ReleaseDate.LastIndexOf("/")) {
+										if(detailsrow.ReleaseDate.IndexOf("/")!=-1 && detailsrow.ReleaseDate.IndexOf("/")==detailsrow.ReleaseDate.LastIndexOf("/")) {
 											nReleaseDate = new DateTime(Convert.ToInt32(detailsrow.ReleaseDate.Substring(0,detailsrow.ReleaseDate.IndexOf("/"))),Convert.ToInt32(detailsrow.ReleaseDate.Substring(detailsrow.ReleaseDate.IndexOf("/")+1)),1);
 										} else {
 											nReleaseDate = Convert.ToDateTime(detailsrow.ReleaseDate);
@@ -653,6 +655,7 @@ public partial class frmMain : System.Windows.Forms.Form
 									}
 									lsvResult.Items.Add(addingitem.ProductName,ImgIdx);
 									int q=lsvResult.Items.Count;
+									lsvResult.Items[q-1].Tag=AmazonResult.GetCount()-1;
 									lsvResult.Items[q-1].SubItems.Add(addingitem.AmazonPrice);
 									lsvResult.Items[q-1].SubItems.Add(addingitem.Catalog);
 									lsvResult.Items[q-1].SubItems.Add(addingitem.ASIN);
@@ -841,7 +844,7 @@ public partial class frmMain : System.Windows.Forms.Form
 		if(lsvResult.SelectedItems!=null && lsvResult.SelectedIndices.Count!=0){
 			int[] nSI=new int[lsvResult.SelectedItems.Count];
 			for(int i=0;i<lsvResult.SelectedItems.Count;i++){
-				nSI[i]=lsvResult.SelectedIndices[i];
+				nSI[i]=(int)lsvResult.SelectedItems[i].Tag;
 			}
 			ExportHTML(nSI,AppPath+@"\Temp.html",true,true);
 		}
@@ -856,7 +859,7 @@ public partial class frmMain : System.Windows.Forms.Form
 			switch(DoubleClickAction){
 				// ブラウザで開く
 				case 0:
-					System.Diagnostics.Process.Start("http://www.amazon.co.jp/exec/obidos/ASIN/"+AmazonResult.GetItem(lsvResult.SelectedItems[0].Index).ASIN+"/ASSOCIATES_LINK_TAG/ref=nosim");
+					System.Diagnostics.Process.Start("http://www.amazon.co.jp/exec/obidos/ASIN/"+AmazonResult.GetItem((int)lsvResult.SelectedItems[0].Tag).ASIN+"/ASSOCIATES_LINK_TAG/ref=nosim");
 					break;
 				// クリップボードに出力
 				case 1:
@@ -1012,13 +1015,13 @@ public partial class frmMain : System.Windows.Forms.Form
 				
 				outhtml.Replace("%カスタマーレート%",Items[i].AvgCustomerRating);
 				if(Items[i].AvgCustomerRating!=""){
-					outhtml.Replace("%カスタマーレート(整数)%",Convert.ToInt32(Items[i].AvgCustomerRating).ToString());
+					outhtml.Replace("%カスタマーレート(整数)%",((int)Convert.ToDouble(Items[i].AvgCustomerRating)).ToString());
 				}else{
 					outhtml.Replace("%カスタマーレート(整数)%","none");
 				}
 				string st="";
 				if(Items[i].AvgCustomerRating!=""){
-					st="★★★★★".Substring(0,Convert.ToInt32(Items[i].AvgCustomerRating))+"☆☆☆☆☆".Substring(0,5-Convert.ToInt32(Items[i].AvgCustomerRating));
+					st="★★★★★".Substring(0,(int)Convert.ToDouble(Items[i].AvgCustomerRating))+"☆☆☆☆☆".Substring(0,5-(int)Convert.ToDouble(Items[i].AvgCustomerRating));
 				}
 				outhtml.Replace("%カスタマーレート(星)%",st);
 				output.Write(outhtml);
@@ -1095,7 +1098,7 @@ public partial class frmMain : System.Windows.Forms.Form
 			// 選択中の項目のみをエクスポート
 			int[] nSI=new int[lsvResult.SelectedItems.Count];
 			for(int i=0;i<lsvResult.SelectedItems.Count;i++){
-				nSI[i]=lsvResult.SelectedIndices[i];
+				nSI[i]=(int)lsvResult.SelectedItems[i].Tag;
 			}
 			ExportHTML(nSI,AppPath+@"\Export.html",false,false);
 			StreamReader html_read=new StreamReader(AppPath+@"\Export.html",System.Text.Encoding.GetEncoding("Shift_JIS"));
@@ -1118,7 +1121,7 @@ public partial class frmMain : System.Windows.Forms.Form
 			// 選択中の項目のみをエクスポート
 			int[] nSI=new int[lsvResult.SelectedItems.Count];
 			for(int i=0;i<lsvResult.SelectedItems.Count;i++){
-				nSI[i]=lsvResult.SelectedIndices[i];
+				nSI[i]=(int)lsvResult.SelectedItems[i].Tag;
 			}
 			dlgSave.Filter="テキストファイル|*.txt|すべてのファイル|*.*";
 			dlgSave.DefaultExt="txt";
@@ -1139,7 +1142,7 @@ public partial class frmMain : System.Windows.Forms.Form
 			// 選択中の項目のみをエクスポート
 			int[] nSI=new int[lsvResult.SelectedItems.Count];
 			for(int i=0;i<lsvResult.SelectedItems.Count;i++){
-				nSI[i]=lsvResult.SelectedIndices[i];
+				nSI[i]=(int)lsvResult.SelectedItems[i].Tag;
 			}
 			dlgSave.Filter="HTMLファイル|*.html;*.htm|すべてのファイル|*.*";
 			dlgSave.DefaultExt="html";

@@ -104,8 +104,13 @@ namespace AmazonSearch
 						DateTime datey;
 						// Text with exactly one slash is read as year/month on the first day of
 						// that month. For example, "2004/3" becomes 1 March 2004. Text with more
-						// than one slash goes to Convert.ToDateTime.
-						if(chx.IndexOf("/")==chx.LastIndexOf("/"))
+						// than one slash, or none, goes to Convert.ToDateTime. Empty text counts as the
+						// earliest date.
+						if(chx=="")
+						{
+							datex=DateTime.MinValue;
+						}
+						else if(chx.IndexOf("/")!=-1 && chx.IndexOf("/")==chx.LastIndexOf("/"))
 						{
 							datex=new DateTime(Convert.ToInt32(chx.Substring(0,chx.IndexOf("/"))),Convert.ToInt32(chx.Substring(chx.IndexOf("/")+1)),1);
 						}
@@ -113,7 +118,11 @@ namespace AmazonSearch
 						{
 							datex=Convert.ToDateTime(chx);
 						}
-						if(chy.IndexOf("/")==chy.LastIndexOf("/"))
+						if(chy=="")
+						{
+							datey=DateTime.MinValue;
+						}
+						else if(chy.IndexOf("/")!=-1 && chy.IndexOf("/")==chy.LastIndexOf("/"))
 						{
 							datey=new DateTime(Convert.ToInt32(chy.Substring(0,chy.IndexOf("/"))),Convert.ToInt32(chy.Substring(chy.IndexOf("/")+1)),1);
 						}

@@ -53,7 +53,7 @@ class AmazonSearchService
 		ArrayList hits=new ArrayList();
 		foreach(XmlElement d in Catalog.DocumentElement.ChildNodes){
 			if(Array.IndexOf(d.GetAttribute("mode").Split(' '),f["mode"])<0)continue;
-			int price=int.Parse(d["ListPrice"].InnerText)*100;
+			int price=int.Parse(System.Text.RegularExpressions.Regex.Replace(d["ListPrice"].InnerText,"[^0-9]",""))*100;
 			if(price<lo || price>hi)continue;
 			if(Matches(d,type,word))hits.Add(d);
 		}
