@@ -173,8 +173,10 @@ public partial class frmMain : System.Windows.Forms.Form
 			}
 		}
 		// 設定の読み込み
+		FileStream file=null;
 		try{
-			BinaryReader stream = new BinaryReader(new FileStream(AppPath+@"\setting.dat", FileMode.Open));
+			file=new FileStream(AppPath+@"\setting.dat", FileMode.Open);
+			BinaryReader stream = new BinaryReader(file);
 			// 読み込みの順番は書き込みの順番と同じ
 			SkinName=stream.ReadString();
 			AssociatesTagForExport=stream.ReadString();
@@ -192,6 +194,7 @@ public partial class frmMain : System.Windows.Forms.Form
 			
 			stream.Close();
 		}catch(System.Exception){
+			if(file!=null)file.Close();
 		}
 		// スキンのチェック。存在しない場合はデフォルトに
 		try{
@@ -1094,7 +1097,7 @@ public partial class frmMain : System.Windows.Forms.Form
 
 	private void mnuCopy_Click(object sender, System.EventArgs e)
 	{
-		if(lsvResult.SelectedItems!=null){
+		if(lsvResult.SelectedItems!=null && lsvResult.SelectedIndices.Count!=0){
 			// 選択中の項目のみをエクスポート
 			int[] nSI=new int[lsvResult.SelectedItems.Count];
 			for(int i=0;i<lsvResult.SelectedItems.Count;i++){
