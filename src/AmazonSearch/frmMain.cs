@@ -327,16 +327,16 @@ public partial class frmMain : System.Windows.Forms.Form
 			if(chkDate.Checked){
 				chkDate_Checked=true;
 				if(optPast.Checked){
-					datFrom_Value=DateTime.Now;
+					datTo_Value=DateTime.Now;
 					switch(cmbPast.Text){
 						case "日":
-							datTo_Value=DateTime.Now-new TimeSpan((int)(1*numPast.Value),0,0,0);
+							datFrom_Value=DateTime.Now-new TimeSpan((int)(1*numPast.Value),0,0,0);
 							break;
 						case "月":
-							datTo_Value=DateTime.Now-new TimeSpan((int)(31*numPast.Value),0,0,0);
+							datFrom_Value=DateTime.Now-new TimeSpan((int)(31*numPast.Value),0,0,0);
 							break;
 						case "年":
-							datTo_Value=DateTime.Now-new TimeSpan((int)(365*numPast.Value),0,0,0);
+							datFrom_Value=DateTime.Now-new TimeSpan((int)(365*numPast.Value),0,0,0);
 							break;
 						default:
 							MessageBox.Show("日付の指定が不正です。","エラー",MessageBoxButtons.OK,MessageBoxIcon.Error);
@@ -344,9 +344,9 @@ public partial class frmMain : System.Windows.Forms.Form
 							goto EXIT;
 					}
 				}else{
-					datTo_Value=datFrom.Value;
-					datFrom_Value=datTo.Value;
-					if(datTo_Value>datFrom_Value){
+					datFrom_Value=datFrom.Value;
+					datTo_Value=datTo.Value;
+					if(datFrom_Value>datTo_Value){
 						MessageBox.Show("日付の指定が不正です。","エラー",MessageBoxButtons.OK,MessageBoxIcon.Error);
 						sttMain.Text="検索は中止されました。";
 						goto EXIT;
@@ -607,7 +607,7 @@ public partial class frmMain : System.Windows.Forms.Form
 										} else {
 											nReleaseDate = Convert.ToDateTime(detailsrow.ReleaseDate);
 										}
-										if(nReleaseDate<datTo_Value || nReleaseDate>datFrom_Value)goto NEXT_RESULT;
+										if(nReleaseDate<datFrom_Value || nReleaseDate>datTo_Value)goto NEXT_RESULT;
 									}
 									
 									ktcAmazonItem addingitem=new ktcAmazonItem();
