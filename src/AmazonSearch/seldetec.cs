@@ -42,49 +42,32 @@ namespace AmazonSearch
 				// every comparison below is reversed without negating its result.
 				if (SortAscend) 
 				{
-					subitemx = (ListViewItem.ListViewSubItem)itemx.SubItems[ColumnIndex];
-					subitemy = (ListViewItem.ListViewSubItem)itemy.SubItems[ColumnIndex];
+					subitemx = itemx.SubItems[ColumnIndex];
+					subitemy = itemy.SubItems[ColumnIndex];
 				}
 				else 
 				{
-					subitemy = (ListViewItem.ListViewSubItem)itemx.SubItems[ColumnIndex];
-					subitemx = (ListViewItem.ListViewSubItem)itemy.SubItems[ColumnIndex];
+					subitemy = itemx.SubItems[ColumnIndex];
+					subitemx = itemy.SubItems[ColumnIndex];
 				}
 			
 				switch(ColumnIndex)
 				{
-					case 1:		//平均カスタマーレビュー
-					case 7:		//ランキング
-					case 8:		//カスタマーレビュー数
+					case 1:		//価格
+					case 7:		//中古価格
+					case 8:		//セールスランク
 					{
 						// Only the digits are kept, so "4.5" reads as 45 and "1,234" reads as
 						// 1234. Empty text counts as -1, which puts it below a cell holding 0.
 						string chx=subitemx.Text;
-						int pt=0;
-						if(chx=="")
-						{
-							pt=-1;
-						}
-						else
-						{
-							foreach(char c in chx.ToCharArray())
-							{
-								if('0'<=c && c<='9')
-								{
-									pt*=10;
-									pt+=c-'0';
-								}
-							}
-						}
-						string chy=subitemy.Text;
 						int px=0;
-						if(chy=="")
+						if(chx=="")
 						{
 							px=-1;
 						}
 						else
 						{
-							foreach(char c in chy.ToCharArray())
+							foreach(char c in chx.ToCharArray())
 							{
 								if('0'<=c && c<='9')
 								{
@@ -93,8 +76,25 @@ namespace AmazonSearch
 								}
 							}
 						}
+						string chy=subitemy.Text;
+						int py=0;
+						if(chy=="")
+						{
+							py=-1;
+						}
+						else
+						{
+							foreach(char c in chy.ToCharArray())
+							{
+								if('0'<=c && c<='9')
+								{
+									py*=10;
+									py+=c-'0';
+								}
+							}
+						}
 						
-						return pt-px;
+						return px-py;
 					}
 					case 4:		//発売日
 					{
@@ -134,7 +134,7 @@ namespace AmazonSearch
 					}
 					default:
 					{
-						//商品名、定価、販売価格、中古価格、媒体
+						//商品名、種類、ASIN、作者・アーティスト、出版元、媒体、発送可能時期
 						return String.Compare(subitemx.Text,subitemy.Text);
 					}
 				}
