@@ -162,8 +162,7 @@ public partial class frmMain : System.Windows.Forms.Form
 		Array.Sort(dnames,new System.Collections.CaseInsensitiveComparer());
 		foreach(string dname in dnames){
 			StreamReader stream = new StreamReader(dname+@"\info.txt", System.Text.Encoding.GetEncoding("Shift_JIS"));
-			string o="";
-			o=stream.ReadToEnd();
+			string o=stream.ReadToEnd();
 			stream.Close();
 			if(o != ""){
 				MenuItem mnu=new MenuItem(o,new System.EventHandler(mnuSkinItem_Click));
@@ -1000,7 +999,7 @@ public partial class frmMain : System.Windows.Forms.Form
 				if(Items[i].Tracks!=null){
 					string b="";
 					for(int j=0;j<Items[i].Tracks.Length;j++){
-						string pa=b;b=pa+Convert.ToString(j+1)+". "+Items[i].Tracks[j]+"<BR>";
+						b+=Convert.ToString(j+1)+". "+Items[i].Tracks[j]+"<BR>";
 					}
 					outhtml.Replace("%トラック情報%",b);
 				}else{
